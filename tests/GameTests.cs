@@ -1,0 +1,153 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace DonkeyBong.Tests
+{
+    /// <summary>
+    /// One real game for the whole run: its first frame runs Initialize and LoadContent, and the
+    /// tests take the textures from its Content.
+    /// </summary>
+    public class GameFixture
+    {
+        public Game1 game = new Game1();
+
+        public GameFixture()
+        {
+            game.RunOneFrame();
+        }
+
+        public T place<T>(string texture, int x, int y) where T : Forma, new()
+        {
+            T forma = new T();
+            forma.texture = game.Content.Load<Texture2D>(texture);
+            forma.setPosition(x, y);
+            return forma;
+        }
+    }
+
+    public class GameTests : IClassFixture<GameFixture>
+    {
+        private GameFixture f;
+
+        public GameTests(GameFixture f)
+        {
+            this.f = f;
+        }
+
+        // A brick spans x 100 to 220 at y 300; a 70x110 player or 60x110 enemy standing on it has y 190.
+        private char[,] map(params Stair[] stairs)
+        {
+            Matrix matrix = new Matrix(1800, 1600);
+            matrix.fillMatrix(new List<Floor> { f.place<Floor>("brick", 100, 300) }, new List<Stair>(stairs), 800, 600);
+            return matrix.matrix;
+        }
+
+        private static MouseState mouse(int x, int y, ButtonState left)
+        {
+            return new MouseState(x, y, 0, left, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
+        }
+
+        [Fact]
+        public void StartOpensAn800x600Window()
+        {
+            Assert.Equal(800, f.game.GraphicsDevice.PresentationParameters.BackBufferWidth);
+            Assert.Equal(600, f.game.GraphicsDevice.PresentationParameters.BackBufferHeight);
+        }
+
+        [Fact]
+        public void PlayerStandsOnAFloorAndFallsOffItsLedge()
+        {
+            char[,] matrix = map();
+            Player player = f.place<Player>("donkey", 120, 190);
+            player.applyGravity(5, matrix, 600);
+            Assert.Equal(190, player.position.Y);
+
+            player.setPosition(220, 190);
+            player.applyGravity(5, matrix, 600);
+            Assert.Equal(195, player.position.Y);
+        }
+
+        [Fact]
+        public void GravityHoldsOnOneFootAndAlwaysPullsAtTheBottomEdge()
+        {
+            char[,] matrix = map();
+            Player player = f.place<Player>("donkey", 210, 190);
+            player.applyGravity(5, matrix, 600);
+            Assert.Equal(190, player.position.Y);
+
+            Matrix bottom = new Matrix(1800, 1600);
+            bottom.fillMatrix(new List<Floor> { f.place<Floor>("brick", 100, 598) }, new List<Stair>(), 800, 600);
+            player.setPosition(120, 488);
+            player.applyGravity(5, bottom.matrix, 600);
+            Assert.Equal(493, player.position.Y);
+        }
+
+        [Fact]
+        public void MapMarksOnlyTheTopFourFloorRowsAndStairsOverFloors()
+        {
+            char[,] matrix = map(f.place<Stair>("stair", 150, 250));
+            Assert.Equal('X', matrix[120, 303]);
+            Assert.Equal('0', matrix[120, 304]);
+            Assert.Equal('V', matrix[160, 300]);
+        }
+
+        [Fact]
+        public void PlayerClimbsOnlyWithAStairUnderHisFeet()
+        {
+            char[,] matrix = map(f.place<Stair>("stair", 300, 200));
+            Assert.True(f.place<Player>("donkey", 280, 90).onStair(matrix));
+            Assert.False(f.place<Player>("donkey", 120, 190).onStair(matrix));
+        }
+
+        [Fact]
+        public void EnemyWalksItsFloorAndTurnsAtTheEnd()
+        {
+            char[,] matrix = map();
+            Enemy enemy = f.place<Enemy>("enemy", 100, 190);
+            enemy.AI(matrix);
+            Assert.Equal(102, enemy.position.X);
+
+            enemy.setPosition(162, 190);
+            enemy.AI(matrix);
+            enemy.AI(matrix);
+            Assert.Equal(158, enemy.position.X);
+        }
+
+        [Fact]
+        public void EnemyHitsOnlyInsideThePlayersShrunkBox()
+        {
+            Player player = f.place<Player>("donkey", 300, 190);
+            Assert.True(player.intersecsEnemy(f.place<Enemy>("enemy", 355, 190)));
+            Assert.False(player.intersecsEnemy(f.place<Enemy>("enemy", 356, 190)));
+            Assert.False(player.intersecsEnemy(f.place<Enemy>("enemy", 300, 70)));
+        }
+
+        [Fact]
+        public void GoalIsReachedByTouchAndEveryLevelLoads()
+        {
+            Forma meta = f.place<Forma>("meta", 170, 450);
+            Assert.True(f.place<Player>("donkey", 100, 390).intersecsMeta(meta));
+            Assert.False(f.place<Player>("donkey", 400, 390).intersecsMeta(meta));
+
+            for (int level = 0; level <= 10; level++)
+                f.game.loadLevel(level);
+        }
+
+        [Fact]
+        public void ButtonsCountOnlyWhileTheLeftButtonIsHeldOverThem()
+        {
+            MainMenu menu = new MainMenu();
+            menu.pulsantePlay = f.game.Content.Load<Texture2D>("playbutton");
+            Assert.True(menu.playCliccato(mouse(680, 380, ButtonState.Pressed)));
+            Assert.False(menu.playCliccato(mouse(681, 380, ButtonState.Pressed)));
+            Assert.False(menu.playCliccato(mouse(500, 320, ButtonState.Released)));
+
+            GameEnded fine = new GameEnded();
+            fine.pulsanteReplay = f.game.Content.Load<Texture2D>("replaybutton");
+            Assert.True(fine.replayCliccato(mouse(250, 275, ButtonState.Pressed)));
+            Assert.False(fine.replayCliccato(mouse(249, 275, ButtonState.Pressed)));
+        }
+    }
+}
