@@ -36,11 +36,12 @@ namespace DonkeyBong.Tests
             this.f = f;
         }
 
-        // A brick spans x 100 to 220 at y 300; a 70x110 player or 60x110 enemy standing on it has y 190.
-        private char[,] map(params Stair[] stairs)
+        // A brick spans x 100 to 220 at floorY; a 70x110 player or 60x110 enemy standing on it at
+        // floorY 300 has y 190.
+        private char[,] map(int floorY, params Stair[] stairs)
         {
             Matrix matrix = new Matrix(1800, 1600);
-            matrix.fillMatrix(new List<Floor> { f.place<Floor>("brick", 100, 300) }, new List<Stair>(stairs), 800, 600);
+            matrix.fillMatrix(new List<Floor> { f.place<Floor>("brick", 100, floorY) }, new List<Stair>(stairs), 800, 600);
             return matrix.matrix;
         }
 
@@ -59,7 +60,7 @@ namespace DonkeyBong.Tests
         [Fact]
         public void PlayerStandsOnAFloorAndFallsOffItsLedge()
         {
-            char[,] matrix = map();
+            char[,] matrix = map(300);
             Player player = f.place<Player>("donkey", 120, 190);
             player.applyGravity(5, matrix, 600);
             Assert.Equal(190, player.position.Y);
@@ -72,22 +73,20 @@ namespace DonkeyBong.Tests
         [Fact]
         public void GravityHoldsOnOneFootAndAlwaysPullsAtTheBottomEdge()
         {
-            char[,] matrix = map();
+            char[,] matrix = map(300);
             Player player = f.place<Player>("donkey", 210, 190);
             player.applyGravity(5, matrix, 600);
             Assert.Equal(190, player.position.Y);
 
-            Matrix bottom = new Matrix(1800, 1600);
-            bottom.fillMatrix(new List<Floor> { f.place<Floor>("brick", 100, 598) }, new List<Stair>(), 800, 600);
             player.setPosition(120, 488);
-            player.applyGravity(5, bottom.matrix, 600);
+            player.applyGravity(5, map(598), 600);
             Assert.Equal(493, player.position.Y);
         }
 
         [Fact]
         public void MapMarksOnlyTheTopFourFloorRowsAndStairsOverFloors()
         {
-            char[,] matrix = map(f.place<Stair>("stair", 150, 250));
+            char[,] matrix = map(300, f.place<Stair>("stair", 150, 250));
             Assert.Equal('X', matrix[120, 303]);
             Assert.Equal('0', matrix[120, 304]);
             Assert.Equal('V', matrix[160, 300]);
@@ -96,7 +95,7 @@ namespace DonkeyBong.Tests
         [Fact]
         public void PlayerClimbsOnlyWithAStairUnderHisFeet()
         {
-            char[,] matrix = map(f.place<Stair>("stair", 300, 200));
+            char[,] matrix = map(300, f.place<Stair>("stair", 300, 200));
             Assert.True(f.place<Player>("donkey", 280, 90).onStair(matrix));
             Assert.False(f.place<Player>("donkey", 120, 190).onStair(matrix));
         }
@@ -104,7 +103,7 @@ namespace DonkeyBong.Tests
         [Fact]
         public void EnemyWalksItsFloorAndTurnsAtTheEnd()
         {
-            char[,] matrix = map();
+            char[,] matrix = map(300);
             Enemy enemy = f.place<Enemy>("enemy", 100, 190);
             enemy.AI(matrix);
             Assert.Equal(102, enemy.position.X);
