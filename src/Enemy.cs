@@ -17,9 +17,9 @@ namespace DonkeyBong
         {
             setSpeed(2);
             Random random = new Random();
-            // Next(1, 2) excludes its upper bound, so it always returns 1 and every enemy starts
-            // moving right.
-            setDirection(random.Next(1, 2));
+            // Next(1, 3) excludes its upper bound, so each enemy starts moving right or left at
+            // random.
+            setDirection(random.Next(1, 3));
         }
         //1=destra,2=sinistra,3=su,4=giu
         public void setDirection(int direction)

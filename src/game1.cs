@@ -330,13 +330,13 @@ namespace DonkeyBong
                     }
                 }
 
-                // Enemies that fall below y 1100 are removed; since i is not stepped back after
-                // RemoveAt, the next enemy skips its move for this frame.
+                // Enemies that fall below y 1100 are removed; i steps back after RemoveAt, so the
+                // next enemy still moves this frame.
                 for (int i = 0; i < enemies.Count; i++)
                 {
                     enemies[i].AI(matrix.matrix);
                     if (enemies[i].position.Y > 1100)
-                        enemies.RemoveAt(i);
+                        enemies.RemoveAt(i--);
                 }
             }
             else if (currentGameState == Game1.GameState.EndMenu)

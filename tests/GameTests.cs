@@ -105,6 +105,7 @@ namespace DonkeyBong.Tests
         {
             char[,] matrix = map(300);
             Enemy enemy = f.place<Enemy>("enemy", 100, 190);
+            enemy.setDirection(1);
             enemy.AI(matrix);
             Assert.Equal(102, enemy.position.X);
 
@@ -112,6 +113,16 @@ namespace DonkeyBong.Tests
             enemy.AI(matrix);
             enemy.AI(matrix);
             Assert.Equal(158, enemy.position.X);
+
+            // A new enemy starts right or left at random, so of 64 some take their first step left.
+            bool left = false;
+            for (int i = 0; i < 64; i++)
+            {
+                Enemy next = f.place<Enemy>("enemy", 130, 190);
+                next.AI(matrix);
+                left = left || next.position.X < 130;
+            }
+            Assert.True(left);
         }
 
         [Fact]
