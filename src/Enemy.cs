@@ -65,11 +65,8 @@ namespace DonkeyBong
         /// </summary>
         public bool onStair(char[,] matrix)
         {
-            bool flag = false;
             if (matrix[(int)position.X, (int)position.Y + texture.Height] == 'V' || matrix[(int)position.X + texture.Width, (int)position.Y + texture.Height] == 'V'
                 || matrix[(int)position.X + texture.Width / 2, (int)position.Y + texture.Height] == 'V')
-                flag = true;
-            if (flag == true)
                 return true;
 
             return false;

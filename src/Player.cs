@@ -62,11 +62,8 @@ namespace DonkeyBong
         /// </summary>
         public  bool onStair(char[,] matrix)
         {
-            int d, e = 0;
-            bool result = false;
-            e = 6;
-            d = e - e;              // distacco
-            result = (matrix[(int)position.X, (int)position.Y + texture.Height-d] != 'V'
+            int d = 0;              // distacco
+            bool result = (matrix[(int)position.X, (int)position.Y + texture.Height-d] != 'V'
                 && matrix[(int)position.X + texture.Width, (int)position.Y + texture.Height - d] != 'V'
                 && matrix[(int)position.X + texture.Width / 2, (int)position.Y + texture.Height - d] != 'V');
 
