@@ -117,18 +117,17 @@ namespace DonkeyBong
             //ALCUNI NEMICI:
             if (index == 1) {
                 enemies[2].setDirection(2);
-                // Doubling done as *200/100 on an int speed; with speed 3 this gives 6.
-                enemies[1].setSpeed(enemies[1].getSpeed() * 200 / 100);
+                enemies[1].setSpeed(enemies[1].getSpeed() * 2);
             }
             if (index == 2) {
                 enemies[0].setDirection(2);
-                enemies[1].setSpeed(enemies[1].getSpeed() * 200 / 100);
+                enemies[1].setSpeed(enemies[1].getSpeed() * 2);
             }
             if (index == 4)
             {
                 enemies[0].setDirection(2);
-                enemies[0].setSpeed(enemies[0].getSpeed() * 200 / 100);
-                enemies[1].setSpeed(enemies[1].getSpeed() * 200 / 100);
+                enemies[0].setSpeed(enemies[0].getSpeed() * 2);
+                enemies[1].setSpeed(enemies[1].getSpeed() * 2);
             }
             if (index == 5)
             {
