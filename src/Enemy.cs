@@ -16,10 +16,9 @@ namespace DonkeyBong
         public Enemy()
         {
             setSpeed(2);
-            Random random = new Random();
             // Next(1, 3) excludes its upper bound, so each enemy starts moving right or left at
             // random.
-            setDirection(random.Next(1, 3));
+            setDirection(rand.Next(1, 3));
         }
         //1=destra,2=sinistra,3=su,4=giu
         public void setDirection(int direction)
